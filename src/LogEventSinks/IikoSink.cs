@@ -1,0 +1,46 @@
+using System;
+using Resto.Front.Api;
+using Serilog.Core;
+using Serilog.Events;
+using ILogger = Serilog.ILogger;
+
+namespace Plugin.Extension.LogEventSinks
+{
+    public class IikoSink : ILogEventSink
+    {
+        private readonly IFormatProvider _formatProvider;
+
+        public IikoSink(IFormatProvider formatProvider)
+        {
+            _formatProvider = formatProvider;
+        }
+
+        /// <summary>
+        /// Only Error and Information keep their own level; Verbose, Debug, Warning and Fatal all
+        /// arrive as warnings, so Fatal events lose their exception.
+        /// </summary>
+        public void Emit(LogEvent logEvent)
+        {
+            string message = logEvent.RenderMessage(_formatProvider);
+            if (logEvent.Level == LogEventLevel.Error)
+            {
+                // The exception is passed only for errors; for other levels it is dropped and only
+                // the rendered text reaches the host.
+                if (logEvent.Exception != null)
+                {
+                    PluginContext.Log.Error(message, logEvent.Exception);
+                    return;
+                }
+
+                PluginContext.Log.Error(message);
+                return;
+            }
+            if (logEvent.Level == LogEventLevel.Information)
+            {
+                PluginContext.Log.Info(message);
+                return;
+            }
+            PluginContext.Log.Warn(message);
+        }
+    }
+}
