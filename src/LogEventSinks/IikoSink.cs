@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -16,13 +17,13 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Only Error and Information keep their own level; Verbose, Debug, Warning and Fatal all
-        /// arrive as warnings, so Fatal events lose their exception.
+        /// Error and Fatal arrive as errors with their exception, Information as info; Verbose, Debug
+        /// and Warning arrive as warnings. A null format provider renders with the current culture.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            string message = logEvent.RenderMessage(_formatProvider);
-            if (logEvent.Level == LogEventLevel.Error)
+            string message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 // The exception is passed only for errors; for other levels it is dropped and only
                 // the rendered text reaches the host.
